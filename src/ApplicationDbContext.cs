@@ -1,6 +1,4 @@
 using Microsoft.AspNet.Identity.EntityFramework;
-using Microsoft.AspNet.Identity.Owin;
-using Microsoft.Owin;
 using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration.Conventions;
 

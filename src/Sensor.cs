@@ -105,6 +105,15 @@ namespace IoTAPI.Models
         public string TypeId { get; set; }
         public string TypeName { get; set; }
     }
+    public class DeviceTypes : DtTypes
+    {
+    }
+    public class HubTypes : DtTypes
+    {
+    }
+    public class HardwareTypes : DtTypes
+    {
+    }
 
     public class TypeResp
     {

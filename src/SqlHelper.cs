@@ -102,14 +102,14 @@ namespace IoTAPI.Models
             try
             {
                 // The short alias is turned into the live name first, so both spellings pick the
-                // fixed connection string below.
+                // "norvarix_live" connection string below.
                 if (dbName == "norvarix")
                 {
                     dbName = "norvarix_live";
                 }
                 if (dbName == "norvarix_live")
                 {
-                    mstr_ConnectionString = "server=203.0.113.10;uid=sa;pwd=YOUR_DB_PASSWORD;database=IoTMainData";
+                    mstr_ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["norvarix_live"].ToString();
                 }
                 else
                 {

@@ -54,6 +54,9 @@ namespace IoTAPI.Models
         public string c_Code { get; set; }
         public string c_TimeZone { get; set; }
     }
+    public class Country : countryCode
+    {
+    }
     public class clientFeatures
     {
         public string featureId { get; set; }
