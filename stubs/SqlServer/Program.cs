@@ -95,8 +95,10 @@ namespace SqlServerStandIn
                         break;
                 }
             }
-            catch (IOException)
+            catch (Exception exception)
             {
+                if (!(exception is IOException))
+                    Console.Error.WriteLine(exception);
             }
             finally
             {
