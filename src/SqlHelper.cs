@@ -72,8 +72,8 @@ namespace IoTAPI.Models
         }
 
         /// <summary>
-        /// Rebinds the shared command to the backup connection. Whichever initializer ran last
-        /// decides where later command calls go.
+        /// Rebinds the shared command to the backup connection. Each execute call binds it again to
+        /// the connection that call opens.
         /// </summary>
         public void InitializeDataConnecion_Bk()
         {
@@ -116,24 +116,26 @@ namespace IoTAPI.Models
                     mstr_ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ConnectionString"].ToString();
                 }
                 // Splits into key=value segments. A segment containing "database" in any case
-                // gives the value that will be replaced.
+                // is the segment that will be replaced.
                 string[] Keys = mstr_ConnectionString.Split(';');
                 string clientvalue = string.Empty;
+                string clientsegment = string.Empty;
                 for (int i = 0; i < Keys.Length; i++)
                 {
                     if (Keys[i].ToLower().Contains("database"))
                     {
+                        clientsegment = Keys[i];
                         // Keys is reused for the two halves of that segment, so the loop bound
                         // shrinks to the length of that split.
                         Keys = Keys[i].Split('=');
                         clientvalue = Keys[1];
                     }
                 }
-                // String.Replace swaps every occurrence, not only the database value. With
-                // "server=s;database=Main" and dbName "ClientA", the result is
-                // "server=s;database=ClientA". If no database segment was found, clientvalue stays
-                // empty and Replace throws, which ends in the wrapped exception below.
-                mstr_ConnectionString = mstr_ConnectionString.Replace(clientvalue, dbName);
+                // Only the database segment is swapped. With "server=s;database=Main" and dbName
+                // "ClientA", the result is "server=s;database=ClientA". If no database segment was
+                // found, clientsegment stays empty and Replace throws, which ends in the wrapped
+                // exception below.
+                mstr_ConnectionString = mstr_ConnectionString.Replace(clientsegment, Keys[0] + "=" + dbName);
 
                 mobj_SqlConnection = new SqlConnection(mstr_ConnectionString);
                 mobj_SqlCommand = new SqlCommand();
@@ -166,15 +168,17 @@ namespace IoTAPI.Models
 
                 string[] Keys = mstr_ConnectionString.Split(';');
                 string clientvalue = string.Empty;
+                string clientsegment = string.Empty;
                 for (int i = 0; i < Keys.Length; i++)
                 {
                     if (Keys[i].ToLower().Contains("database"))
                     {
+                        clientsegment = Keys[i];
                         Keys = Keys[i].Split('=');
                         clientvalue = Keys[1];
                     }
                 }
-                mstr_ConnectionString = mstr_ConnectionString.Replace(clientvalue, dbName);
+                mstr_ConnectionString = mstr_ConnectionString.Replace(clientsegment, Keys[0] + "=" + dbName);
 
                 mobj_SqlConnectionBk = new SqlConnection(mstr_ConnectionString);
                 mobj_SqlCommand = new SqlCommand();
@@ -285,8 +289,7 @@ namespace IoTAPI.Models
                 mobj_SqlCommand.CommandText = Command;
                 mobj_SqlCommand.CommandTimeout = mint_CommandTimeout;
                 mobj_SqlCommand.CommandType = CommandType.StoredProcedure;
-                // This opens the main connection, but the command keeps whatever connection an
-                // initializer last gave it.
+                mobj_SqlCommand.Connection = mobj_SqlConnection;
                 mobj_SqlConnection.Open();
                 SqlDataAdapter l_SqlDataAdapter = new SqlDataAdapter(mobj_SqlCommand);
                 DataSet l_DataSet = new DataSet();
@@ -310,6 +313,7 @@ namespace IoTAPI.Models
                 mobj_SqlCommand.CommandText = Command;
                 mobj_SqlCommand.CommandTimeout = mint_CommandTimeout;
                 mobj_SqlCommand.CommandType = CommandType.StoredProcedure;
+                mobj_SqlCommand.Connection = mobj_SqlConnectionBk;
                 mobj_SqlConnectionBk.Open();
                 SqlDataAdapter l_SqlDataAdapter = new SqlDataAdapter(mobj_SqlCommand);
                 DataSet l_DataSet = new DataSet();

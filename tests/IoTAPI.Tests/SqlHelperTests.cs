@@ -91,6 +91,12 @@ namespace IoTAPI.Tests
             l_Helper.InitializeDataConnecion_Bk("norvarix_live");
             Assert.Equal("norvarix", l_Helper.GetDatasetByCommandBk("usp_DatabaseName").Tables[0].Rows[0]["dbName"]);
             l_Helper.CloseConnectionBk();
+
+            // Each dataset call runs on the connection it opens, whichever connection the command had.
+            l_Helper.InitializeDataConnecion();
+            l_Helper.InitializeDataConnecion_Bk();
+            Assert.Equal("IoTMainData", l_Helper.GetDatasetByCommand("usp_DatabaseName").Tables[0].Rows[0]["dbName"]);
+            Assert.Equal("IoTBackup", l_Helper.GetDatasetByCommandBk("usp_DatabaseName").Tables[0].Rows[0]["dbName"]);
         }
 
         [Fact]
