@@ -356,7 +356,6 @@ namespace IoTAPI.Models
         /// </summary>
         public SqlDataReader GetReaderByCmd(string Command)
         {
-            SqlDataReader objReader = null;
             try
             {
                 mobj_SqlCommand.CommandText = Command;
@@ -364,8 +363,7 @@ namespace IoTAPI.Models
                 mobj_SqlCommand.CommandTimeout = mint_CommandTimeout;
                 mobj_SqlConnection.Open();
                 mobj_SqlCommand.Connection = mobj_SqlConnection;
-                objReader = mobj_SqlCommand.ExecuteReader();
-                return objReader;
+                return mobj_SqlCommand.ExecuteReader();
             }
             catch (Exception ex) { CloseConnection(); throw ex; }
         }
@@ -387,7 +385,7 @@ namespace IoTAPI.Models
         {
             try
             {
-                mobj_SqlCommand.Parameters.Add((new SqlParameter(ParameterName, ParameterType, ParameterSize)));
+                mobj_SqlCommand.Parameters.Add(new SqlParameter(ParameterName, ParameterType, ParameterSize));
             }
             catch (Exception ex) { throw ex; }
         }
