@@ -251,10 +251,10 @@ namespace IoTAPI.Models
                 l_Value = mobj_SqlCommand.ExecuteScalar();
                 CloseConnection();
             }
-            catch (Exception Exception)
+            catch (Exception exception)
             {
                 CloseConnection();
-                throw Exception;
+                throw exception;
             }
             return Convert.ToString(l_Value);
         }
@@ -271,10 +271,10 @@ namespace IoTAPI.Models
                 mobj_SqlCommand.ExecuteNonQuery();
                 CloseConnection();
             }
-            catch (Exception Exception)
+            catch (Exception exception)
             {
                 CloseConnection();
-                throw Exception;
+                throw exception;
             }
         }
 
@@ -296,9 +296,9 @@ namespace IoTAPI.Models
                 l_SqlDataAdapter.Fill(l_DataSet);
                 return l_DataSet;
             }
-            catch (Exception Exception)
+            catch (Exception exception)
             {
-                throw Exception;
+                throw exception;
             }
             finally
             {
@@ -320,9 +320,9 @@ namespace IoTAPI.Models
                 l_SqlDataAdapter.Fill(l_DataSet);
                 return l_DataSet;
             }
-            catch (Exception Exception)
+            catch (Exception exception)
             {
-                throw Exception;
+                throw exception;
             }
             finally
             {
